@@ -1,0 +1,7 @@
+namespace Calrora.Internal.DevicePlugins
+{
+    public enum Bandwidth
+    {
+        Unmetered
+    }
+}

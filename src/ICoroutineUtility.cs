@@ -1,0 +1,6 @@
+namespace Calrora.Internal.Utility
+{
+    public interface ICoroutineUtility
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Calrora.Internal.DevicePlugins
+{
+    public interface IInternalAudioAd
+    {
+    }
+}
